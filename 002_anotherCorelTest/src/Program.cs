@@ -1,0 +1,13 @@
+using System;
+
+namespace another_Corel_Test
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            another_Corel_Test.Main.a();
+        }
+    }
+}
