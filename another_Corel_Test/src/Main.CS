@@ -5,7 +5,7 @@ namespace another_Corel_Test
     class Main
     {
         [STAThread]
-        public static void a()
+        public static void ImportRegMarks()
         {
             Launcher.Launcher.LaunchMacro("Main.ImportRegMarksFromCM3");
         }

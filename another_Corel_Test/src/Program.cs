@@ -7,7 +7,7 @@ namespace another_Corel_Test
         [STAThread]
         static void Main()
         {
-            another_Corel_Test.Main.a();
+            another_Corel_Test.Main.ImportRegMarks();
         }
     }
 }
