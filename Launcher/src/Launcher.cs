@@ -35,9 +35,9 @@ namespace Launcher
                 var args = new object[] { "CuttingMaster3", macroname };
                 // The true flag marks the macro name as a by-reference argument, so the late-bound
                 // call may write a changed value back into args.
-                var argsNames = new bool[] { false, true };
-                NewLateBinding.LateCall(NewLateBinding.LateGet(CorelApp, null, "GMSManager", new object[] {  }, null, null, null), null, "RunMacro", args, null, null, argsNames, true);
-                if (argsNames[1])
+                var copyBack = new bool[] { false, true };
+                NewLateBinding.LateCall(NewLateBinding.LateGet(CorelApp, null, "GMSManager", new object[] {  }, null, null, null), null, "RunMacro", args, null, null, copyBack, true);
+                if (copyBack[1])
                     macroname = (string)Conversions.ChangeType(args[1], typeof(string));
             }
             catch (Exception ex)
