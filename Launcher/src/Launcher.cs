@@ -40,11 +40,9 @@ namespace Launcher
                 if (copyBack[1])
                     macroname = (string)Conversions.ChangeType(args[1], typeof(string));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any COM or binding error counts as failure for this version.
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
                 return false;
             }
 
